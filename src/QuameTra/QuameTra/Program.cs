@@ -14,7 +14,7 @@ namespace QuameTra
             if (args.Length != 2)
             {
                         
-                printer.DiplayInstructions();
+                printer.DisplayInstructions();
                 return retValue;
             }
 

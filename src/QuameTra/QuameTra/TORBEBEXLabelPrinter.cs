@@ -105,7 +105,7 @@ namespace QuameTra
              Console.WriteLine("Invalid Input format should be: " +  referenceScanFormat);
         }
 
-		internal void DiplayInstructions()
+		internal void DisplayInstructions()
         {
             Console.WriteLine("TORBEBEX Label Printer Instructions:\r\n");
             Console.WriteLine("Option 1- supported format " + referenceScanFormat);
